@@ -1,0 +1,70 @@
+using UnityEngine;
+
+/// <summary>
+/// Finish line for stage three: the car reaching it first unlocks stage four; any rival reaching it
+/// shows the lose screen.
+/// </summary>
+public class lvl3trigger : MonoBehaviour {
+	public bool isloading;
+	public bool youwin;
+	public bool youlose;
+	public GUISkin winner;
+	public GUIStyle win;
+	public GUIStyle lose;
+	public GUIStyle loading;
+	// Use this for initialization
+	void OnEnable(){
+	}
+	void Start () {
+		win = winner.GetStyle ("win");
+		lose = winner.GetStyle("lose");
+		loading = winner.GetStyle("loading");
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	}
+	void OnTriggerEnter(Collider other){
+		if(other.gameObject.tag == "car"){
+			youwin = true;
+			// Stores 9, the top placement score for stage three, and unlocks stage four.
+			PlayerPrefs.SetInt("code3",9);
+			PlayerPrefs.SetInt("LVL4",1);
+		} else if(other.gameObject.tag == "ai1"){
+			youlose = true;
+		} else if(other.gameObject.tag == "ai2"){
+			youlose = true;
+		} else if(other.gameObject.tag == "ai3"){
+			youlose = true;
+		}
+	}
+	
+	void OnGUI(){
+		// A depth of -1 draws this GUI in front of GUI scripts left at depth 0.
+		GUI.depth = -1;
+		Rect aaa = new Rect(0f,0f, Screen.width, Screen.height);
+		if(isloading ==true){
+			aaa = GUI.Window (0,aaa, DoLoading,string.Empty, loading);
+		}
+		if (youwin == true){
+			if (GUI.Button(new Rect(0f,0f, Screen.width, Screen.height),string.Empty,win)){
+				PlayerPrefs.SetInt("LVL4",1);
+				Application.LoadLevel("LoadLVL");
+			}
+		}
+		if(youlose == true)
+		{
+			if (GUI.Button(new Rect(0f,0f, Screen.width, Screen.height),string.Empty,lose)){
+				isloading = true;
+				youlose = false;
+				// Unlike the other finish triggers, tapping the lose screen goes straight to
+				// LoadLVL instead of the unlock scene.
+				Application.LoadLevel("LoadLVL");
+			}
+		}
+		
+	}
+	void DoLoading(int windowID){
+		Application.LoadLevel("LoadLVL");
+	}
+}

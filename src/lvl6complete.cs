@@ -1,0 +1,200 @@
+using UnityEngine;
+using ChartboostSDK;
+
+/// <summary>
+/// Shows the finish screen for level 6 when the player enters this trigger, then records a score
+/// code and unlocks level 7 for a top-three place.
+/// </summary>
+public class lvl6complete : MonoBehaviour
+{
+    public GUISkin FinishSkin;
+    public GUIStyle winBG;
+    public GUIStyle _1st;
+    public GUIStyle _2nd;
+    public GUIStyle _3rd;
+    public GUIStyle _4th;
+    public GUIStyle _5th;
+    public GUIStyle back;
+    public GUIStyle playagain;
+    public GUIStyle winPos;
+    public GUIStyle play;
+    public GUIStyle lose;
+    public GUIStyle loading;
+
+    public GUIStyle levelcomplete;
+    GameObject player;
+    ResetCar resetcar;
+
+    public bool isComplete = false;
+    public bool youlose = false;
+    public bool isloading = false;
+    int rank;
+
+
+    /// <summary>
+    /// Caching on enable lets the rewarded video be ready by the time the finish trigger asks to
+    /// show it.
+    /// </summary>
+    void OnEnable()
+    {
+        ChartboostSDK.Chartboost.cacheRewardedVideo(CBLocation.Default);
+    }
+
+    // Use this for initialization
+    void Start()
+    {
+        player = GameObject.Find("PLAYER");
+        // Start needs an object named "PLAYER" holding a ResetCar; without either, the lines here
+        // throw and the screen never works.
+        resetcar = player.GetComponent<ResetCar>();
+        print(player.name);
+
+        youlose = false;
+        isloading = false;
+        isComplete = false;
+
+
+        winBG = FinishSkin.GetStyle("WinBG");
+        _1st = FinishSkin.GetStyle("1st");
+        _2nd = FinishSkin.GetStyle("2nd");
+        _3rd = FinishSkin.GetStyle("3rd");
+        _4th = FinishSkin.GetStyle("4th");
+        back = FinishSkin.GetStyle("Back");
+        playagain = FinishSkin.GetStyle("PlayAgain");
+        lose = FinishSkin.GetStyle("lose");
+
+        // Clearing the code at scene start means a stale value from an earlier run never survives
+        // into this race.
+        PlayerPrefs.SetInt("code6", 0);
+        PlayerPrefs.SetInt("code6", 0);
+        PlayerPrefs.SetInt("code6", 0);
+
+
+        loading = FinishSkin.GetStyle("loading");
+        play = FinishSkin.GetStyle("Play");
+        levelcomplete = FinishSkin.GetStyle("levelcomplete");
+
+
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        print("rank = " + rank + isComplete);
+        if (isComplete)
+        {
+            // The rank is re-read every frame while the screen is up, so the place shown follows
+            // ResetCar's current rank.
+            rank = resetcar.rank;
+
+
+            switch (rank)
+            {
+                case 1:
+                    winPos = _1st;
+                    youlose = false;
+                    PlayerPrefs.SetInt("code6", 18);
+                    PlayerPrefs.SetInt("LVL7", 1);
+                    break;
+                case 2:
+                    winPos = _2nd;
+                    youlose = false;
+                    PlayerPrefs.SetInt("code6", 17);
+                    PlayerPrefs.SetInt("LVL7", 1);
+                    break;
+                case 3:
+                    winPos = _3rd;
+                    youlose = false;
+                    PlayerPrefs.SetInt("code6", 16);
+                    PlayerPrefs.SetInt("LVL7", 1);
+                    break;
+                // Any rank other than 1, 2 or 3, including 0 or a negative value, counts as a loss
+                // and locks level 7 again.
+                default:
+                    winPos = _4th;
+                    youlose = true;
+                    PlayerPrefs.SetInt("code7", 0);
+                    PlayerPrefs.SetInt("code7", 0);
+                    PlayerPrefs.SetInt("code7", 0);
+                    PlayerPrefs.SetInt("LVL7", 0);
+                    break;
+            }
+        }
+    }
+
+    void OnTriggerEnter(Collider other)
+    {
+
+        // Only a collider tagged "Player" finishes the level; other cars passing through are
+        // ignored.
+        if (other.tag == ("Player"))
+        {
+            ChartboostSDK.Chartboost.showRewardedVideo(CBLocation.Default);
+            print("level Complete");
+            isComplete = true;
+            // A time scale of zero freezes physics and Update-driven motion while the finish
+            // window is open; OnGUI still runs.
+            Time.timeScale = 0f;
+        }
+    }
+    void OnGUI()
+
+    {
+        Rect loadingRect = new Rect(0, 0, Screen.width, Screen.height);
+        if (isloading)
+        {
+            loadingRect = GUI.Window(0, loadingRect, DoLoading, string.Empty, loading);
+        }
+
+        Rect winrect = new Rect(0, 0, Screen.width, Screen.height);
+        if (isComplete)
+        {
+            winrect = GUI.Window(0, winrect, DoComplete, string.Empty, winBG);
+        }
+    }
+
+    void DoComplete(int windowID)
+    {
+        // Button positions scale with the screen; on a 1920x1080 screen this back button sits at x
+        // 96, y about 882, size 192x135.
+        if (GUI.Button(new Rect(Screen.width / 20, Screen.height / 1.225f, Screen.width / 10, Screen.height / 8), string.Empty, back))
+        {
+            Application.LoadLevel("LoadLVL");
+        }
+
+
+        if (GUI.Button(new Rect(Screen.width / 1.4f, Screen.height / 1.225f, Screen.width / 4, Screen.height / 8), string.Empty, play))
+        {
+            Application.LoadLevel("LVL7");
+        }
+
+        // The lose style covers the whole screen and is drawn after back and play, so on a loss a
+        // tap anywhere goes to retry.
+        if (youlose && GUI.Button(new Rect(0, 0, Screen.width, Screen.height), string.Empty, lose))
+        {
+            isloading = true;
+            isComplete = false;
+            youlose = false;
+
+
+        }
+
+        GUI.Box(new Rect(Screen.width / 2, Screen.height / 2, Screen.width / 4, Screen.height / 4), string.Empty, winPos);
+
+
+    }
+
+    /// <summary>
+    /// Called inside the loading window, so reloading the level starts as soon as that window is
+    /// drawn.
+    /// </summary>
+    void DoLoading(int windowID)
+    {
+
+        Application.LoadLevel("LVL6");
+
+
+
+    }
+}
