@@ -162,7 +162,7 @@ public class ResetCar1 : MonoBehaviour
         }
         foreach (Transform item1 in ResetParent1)
         {
-            float distance3 = Vector3.Distance(position3, item1.position);
+            distance3 = Vector3.Distance(position3, item1.position);
             if (distance3 < closestDistance3)
             {
                 closestDistance3 = distance3;

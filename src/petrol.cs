@@ -12,7 +12,7 @@ public class petrol : MonoBehaviour
     {
 
 
-        // Needs an object named "Health" that carries a healthg component, or the collision
+        // Needs an object named "Health" that carries a healthg1 component, or the collision
         // handler will throw.
         pt = GameObject.Find("Health");
     }
@@ -35,7 +35,7 @@ public class petrol : MonoBehaviour
 
             // This runs once per physics step while touching; at the default 50 steps a second
             // that is 0.00005 per second.
-            pt.GetComponent<healthg>().HEALTH -= 0.000001f;
+            pt.GetComponent<healthg1>().HEALTH -= 0.000001f;
 
 
         }
