@@ -104,7 +104,7 @@ public class lvl4complete : MonoBehaviour
                 case 3:
                     winPos = _3rd;
                     youlose = false;
-                    PlayerPrefs.SetInt("code4", 11);
+                    PlayerPrefs.SetInt("code4", 10);
                     PlayerPrefs.SetInt("LVL5", 1);
                     break;
                 // Any rank other than 1, 2 or 3, including 0 or a negative value, counts as a loss
