@@ -12,9 +12,14 @@ public abstract class SceneTest {
 	protected readonly StringWriter Output = new StringWriter();
 
 	protected SceneTest () {
+		Fresh();
+		Console.SetOut(Output);
+	}
+
+	/// <summary>An empty scene, time and level reset, and no saved prefs.</summary>
+	protected static void Fresh () {
 		EngineHost.Reset();
 		PlayerPrefs.DeleteAll();
-		Console.SetOut(Output);
 	}
 
 	protected static T Add<T> (string name) where T : Component, new() {
@@ -24,6 +29,10 @@ public abstract class SceneTest {
 	protected static Collider Body (string tag) {
 		GameObject body = new GameObject(tag) { tag = tag };
 		return body.AddComponent<Collider>();
+	}
+
+	protected static void Enter (Component target, string tag) {
+		target.gameObject.SendMessage("OnTriggerEnter", Body(tag));
 	}
 
 	protected static void Frames (int count) {
@@ -39,5 +48,9 @@ public abstract class SceneTest {
 
 	protected static int Drawn (string name) {
 		return EngineHost.Drawn.Count(d => d.Name == name);
+	}
+
+	protected static Texture Picture (string name) {
+		return new Texture2D { name = name };
 	}
 }
