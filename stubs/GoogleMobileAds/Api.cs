@@ -10,9 +10,7 @@ namespace GoogleMobileAds.Api {
 	}
 
 	public enum Gender {
-		Unknown,
-		Male,
-		Female
+		Male
 	}
 
 	public class AdSize {

@@ -140,10 +140,7 @@ namespace UnityEngine {
 			set { gameObject.name = value; }
 		}
 
-		public string tag {
-			get { return gameObject.tag; }
-			set { gameObject.tag = value; }
-		}
+		public string tag { get { return gameObject.tag; } }
 
 		public T GetComponent<T> () {
 			return gameObject.GetComponent<T>();
