@@ -50,6 +50,7 @@ public class LevelComplete : MonoBehaviour {
 	
 	private BannerView bannerView;
 	private InterstitialAd interstitial;
+	private bool adsShown;
 	
 	private void RequestBanner()
 	{
@@ -193,6 +194,12 @@ public class LevelComplete : MonoBehaviour {
 
 		Chartboost.cacheRewardedVideo (CBLocation.Default);
 	
+
+	}
+
+	void OnDestroy(){
+
+		bannerView.Destroy();
 
 	}
 
@@ -431,22 +438,30 @@ public class LevelComplete : MonoBehaviour {
 		
 		//buttons for back and play again
 		
-		ShowInterstitial ();
-		
-		Chartboost.showInterstitial (CBLocation.Default);
+		if (!adsShown) {
+			
+			ShowInterstitial ();
+			
+			Chartboost.showInterstitial (CBLocation.Default);
+			
+		}
 
 		if(GUI.Button (new Rect(Screen.width/20, Screen.height/1.225f, Screen.width/10, Screen.height/8), string.Empty, back)){
 			
+			interstitial.Destroy();
 			RequestInterstitial();
 			
+			Time.timeScale = 1;
 			Application.LoadLevel("MainMenu");
 			
 		}
 		
 		if(GUI.Button (new Rect(Screen.width/1.4f, Screen.height/1.225f, Screen.width/4, Screen.height/8), string.Empty, play)){
 			
+			interstitial.Destroy();
 			RequestInterstitial();
 			
+			Time.timeScale = 1;
 			Application.LoadLevel(l);
 			
 		}
@@ -456,11 +471,16 @@ public class LevelComplete : MonoBehaviour {
 
 			//show ads of image 
 
-			Chartboost.showInterstitial (CBLocation.Default);
+			if (!adsShown) {
 
-			ShowInterstitial ();
+				Chartboost.showInterstitial (CBLocation.Default);
 
-			RequestInterstitial();		
+				ShowInterstitial ();
+
+				interstitial.Destroy();
+				RequestInterstitial();		
+
+			}
 		
 		
 		if(GUI.Button (new Rect(0, 0, Screen.width, Screen.height), string.Empty, lose))
@@ -478,6 +498,8 @@ public class LevelComplete : MonoBehaviour {
 		
 		}
 		
+		adsShown = true;
+		
 		GUI.Box(new Rect(Screen.width/2, Screen.height/2, Screen.width/4, Screen.height/4), string.Empty, winPos);
 		
 	}
@@ -494,6 +516,7 @@ public class LevelComplete : MonoBehaviour {
 
 	ShowInterstitial ();
 		
+		Time.timeScale = 1;
 		Application.LoadLevel(l);
 		
 	}

@@ -298,12 +298,14 @@ public class LevelComplete1 : MonoBehaviour {
 
 		if(GUI.Button (new Rect(Screen.width/20, Screen.height/1.225f, Screen.width/10, Screen.height/8), string.Empty, back)){
 			
+			Time.timeScale = 1;
 			Application.LoadLevel("LoadLVL");
 			
 		}
 		
-		if(GUI.Button (new Rect(Screen.width/1.4f, Screen.height/1.225f, Screen.width/4, Screen.height/8), string.Empty, play)){
+		if(!youlose && GUI.Button (new Rect(Screen.width/1.4f, Screen.height/1.225f, Screen.width/4, Screen.height/8), string.Empty, play)){
 			
+			Time.timeScale = 1;
 			Application.LoadLevel("LVL2");
 			
 		}
@@ -311,8 +313,8 @@ public class LevelComplete1 : MonoBehaviour {
 		
 		if (youlose) {
 			
-			// This button fills the whole window, so any tap after a loss switches to the loading
-			// window.
+			// This button fills the whole window and a loss leaves out play, so any tap after a
+			// loss but on back switches to the loading window.
 			if(GUI.Button (new Rect(0, 0, Screen.width, Screen.height), string.Empty, lose))
 				
 			{
@@ -338,6 +340,7 @@ public class LevelComplete1 : MonoBehaviour {
 	/// </summary>
 	void DoLoading(int windowID){
 
+		Time.timeScale = 1;
 		Application.LoadLevel(l);
 		
 	}

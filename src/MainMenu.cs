@@ -17,6 +17,9 @@ public class MainMenu : MonoBehaviour {
 		ChartboostSDK.Chartboost.showInterstitial (ChartboostSDK.CBLocation.Default);
 		
 	}
+	void OnDestroy(){
+		bannerView.Destroy();
+	}
 	public GUISkin menuskin;
 	private GUIStyle mainmenubg,play,settings,credits,exit,load,creditimage,Back,loading;
 	/// <summary>
@@ -217,6 +220,7 @@ void DoLoading(int windowID){
 			ShowInterstitial();
 			iscredit = false;
 			ismainmenu = true;
+			DestroyAd();
 			RequestInterstitial();
 		}
 	}
@@ -227,6 +231,7 @@ void DoLoading(int windowID){
 			ShowInterstitial();
 			isloading = true;
 			print ("Got a click in window with color " + GUI.color);
+			DestroyAd();
 			RequestInterstitial();
 			}
 		if (GUI.Button (new Rect (Screen.width / 100f, Screen.height / 6, Screen.width / 4.7f, Screen.height / 7), "",load)) {

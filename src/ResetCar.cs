@@ -130,6 +130,7 @@ public class ResetCar : MonoBehaviour
 				
 
             }
+        }
             
             // Vector3.Angle gives 0–180 degrees; 90 or more means the car faces away from the
             // checkpoint's forward.
@@ -180,14 +181,13 @@ public class ResetCar : MonoBehaviour
             {
                 rank = 4;
             }
-        }
 	}
 	
 	void Reset()
     {
          Transform closestTransform = null;
         // The reset only looks within 150 units, so a car farther than that from every checkpoint
-        // has no target.
+        // has no target and stays where it is.
         float closestDistance = 150f;
         Vector3 position = transform.position;
         foreach (Transform item in ResetParent)
@@ -199,6 +199,7 @@ public class ResetCar : MonoBehaviour
                 closestTransform = item;
             }
         }
+        if (closestTransform == null) return;
 
         transform.position = closestTransform.position;
 		transform.rotation = closestTransform.rotation;

@@ -128,6 +128,7 @@ public class ResetCar1 : MonoBehaviour
 				
 
             }
+        }
             // ResetParent1 children compete with ResetParent children for the same closest
             // distance, so the nearer checkpoint from either group wins.
             foreach (Transform item1 in ResetParent1)
@@ -162,7 +163,7 @@ public class ResetCar1 : MonoBehaviour
         }
         foreach (Transform item1 in ResetParent1)
         {
-            distance3 = Vector3.Distance(position3, item1.position);
+            float distance3 = Vector3.Distance(position3, item1.position);
             if (distance3 < closestDistance3)
             {
                 closestDistance3 = distance3;
@@ -219,14 +220,13 @@ public class ResetCar1 : MonoBehaviour
             {
                 rank = 4;
             }
-        }
 	}
 	
 	void Reset()
     {
          Transform closestTransform = null;
         // The reset searches only ResetParent and only within 150 units, so ResetParent1
-        // checkpoints are never reset targets.
+        // checkpoints are never reset targets; with none in reach the car stays where it is.
         float closestDistance = 150f;
         Vector3 position = transform.position;
         foreach (Transform item in ResetParent)
@@ -238,6 +238,7 @@ public class ResetCar1 : MonoBehaviour
                 closestTransform = item;
             }
         }
+        if (closestTransform == null) return;
 
         transform.position = closestTransform.position;
 		transform.rotation = closestTransform.rotation;

@@ -97,8 +97,9 @@ public class aicardash: MonoBehaviour {
 	void  OnTriggerExit (Collider col){
 		
 		
-		// Any collider leaving clears tg, not only the Player.
-		tg = false;
+		// Only the Player leaving clears tg.
+		if(col.gameObject.tag == "Player" )
+			tg = false;
 		
 	}
 }

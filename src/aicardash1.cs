@@ -93,8 +93,9 @@ public class aicardash1: MonoBehaviour {
 	void  OnTriggerExit (Collider col){
 		
 		
-		// Any collider leaving clears tg.
-		tg = false;
+		// Only the Player leaving clears tg.
+		if(col.gameObject.tag == "Player" )
+			tg = false;
 		
 	}
 }

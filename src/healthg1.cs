@@ -18,8 +18,8 @@ public class healthg1 : MonoBehaviour {
 	public float HEALTH = 1000;
 	public int ck;
 	public Texture2D texture;
-	void start(){
-		
+	void Start(){
+		InvokeRepeating ("subtract", 2.0f, 5.0f);
 	}
 	
 	// Update is called once per frame
@@ -52,9 +52,6 @@ public class healthg1 : MonoBehaviour {
 			ck = 9;
 			Application.LoadLevel(Application.loadedLevel);
 				}
-		// Runs every frame, so a new repeating subtract is queued each frame and the drain speeds
-		// up the longer the stage runs.
-		InvokeRepeating ("subtract", 2.0f, 5.0f);
 	}
 	void subtract(){
 		// Each call takes 0.05, so a single repeat at a 5 second interval would need 100000

@@ -25,6 +25,8 @@ public class level1finish : MonoBehaviour {
 	void Update () {
 	}
 	void OnTriggerEnter(Collider other){
+		// The first car to arrive decides; later arrivals change nothing.
+		if(youwin || youlose) return;
 		if(other.gameObject.tag == "car"){
 			youwin = true;
 			// Stores the placement score for stage one and unlocks stage two the moment the car
@@ -32,7 +34,7 @@ public class level1finish : MonoBehaviour {
 			PlayerPrefs.SetInt("code1",3);
 			PlayerPrefs.SetInt("LVL2",1);
 		} else if(other.gameObject.tag == "ai1" || other.gameObject.tag == "ai2" || other.gameObject.tag == "ai3"){
-			youlose = false;
+			youlose = true;
 		} else if(other.gameObject.tag == "ai2"){
 			youlose = false;
 		} else if(other.gameObject.tag == "ai3"){

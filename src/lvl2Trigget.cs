@@ -25,6 +25,8 @@ public class lvl2Trigget : MonoBehaviour {
 	void Update () {
 	}
 	void OnTriggerEnter(Collider other){
+		// The first car to arrive decides; later arrivals change nothing.
+		if(youwin || youlose) return;
 		if(other.gameObject.tag == "car"){
 			youwin = true;
 			// Stores 6, the top placement score for stage two, and unlocks stage three.

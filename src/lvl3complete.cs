@@ -124,11 +124,13 @@ public class lvl3complete : MonoBehaviour {
 	}
 	void DoComplete(int windowID){
 		if (GUI.Button(new Rect(Screen.width/20, Screen.height/1.225f, Screen.width/10, Screen.height/8),string.Empty, back)){
+			Time.timeScale = 1f;
 			Application.LoadLevel("LoadLVL");
 			
 		}
 		
-		if (GUI.Button(new Rect(Screen.width/1.4f, Screen.height/1.225f, Screen.width/4, Screen.height/8),string.Empty, play)){
+		if (!youlose && GUI.Button(new Rect(Screen.width/1.4f, Screen.height/1.225f, Screen.width/4, Screen.height/8),string.Empty, play)){
+			Time.timeScale = 1f;
 			Application.LoadLevel("LVL4");
 			
 		}
@@ -147,6 +149,7 @@ public class lvl3complete : MonoBehaviour {
 	void DoLoading(int windowID){
 		
 		// A loss restarts stage three.
+		Time.timeScale = 1f;
 		Application.LoadLevel("LVL3");
 	}
 }

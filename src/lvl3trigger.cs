@@ -25,6 +25,8 @@ public class lvl3trigger : MonoBehaviour {
 	void Update () {
 	}
 	void OnTriggerEnter(Collider other){
+		// The first car to arrive decides; later arrivals change nothing.
+		if(youwin || youlose) return;
 		if(other.gameObject.tag == "car"){
 			youwin = true;
 			// Stores 9, the top placement score for stage three, and unlocks stage four.

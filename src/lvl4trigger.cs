@@ -43,6 +43,8 @@ public class lvl4trigger : MonoBehaviour
     void OnTriggerEnter(Collider other)
     {
 
+        // The first car to arrive decides; later arrivals change nothing.
+        if (youwin || youlose) return;
         // A car tag sets the win flag and the top score code; any of the three AI tags sets the
         // lose flag instead.
         if (other.gameObject.tag == "car")

@@ -160,17 +160,19 @@ public class lvl6complete : MonoBehaviour
         // 96, y about 882, size 192x135.
         if (GUI.Button(new Rect(Screen.width / 20, Screen.height / 1.225f, Screen.width / 10, Screen.height / 8), string.Empty, back))
         {
+            Time.timeScale = 1f;
             Application.LoadLevel("LoadLVL");
         }
 
 
-        if (GUI.Button(new Rect(Screen.width / 1.4f, Screen.height / 1.225f, Screen.width / 4, Screen.height / 8), string.Empty, play))
+        if (!youlose && GUI.Button(new Rect(Screen.width / 1.4f, Screen.height / 1.225f, Screen.width / 4, Screen.height / 8), string.Empty, play))
         {
+            Time.timeScale = 1f;
             Application.LoadLevel("LVL7");
         }
 
-        // The lose style covers the whole screen and is drawn after back and play, so on a loss a
-        // tap anywhere goes to retry.
+        // The lose style covers the whole screen and a loss leaves out play, so on a loss a tap
+        // anywhere but back goes to retry.
         if (youlose && GUI.Button(new Rect(0, 0, Screen.width, Screen.height), string.Empty, lose))
         {
             isloading = true;
@@ -192,6 +194,7 @@ public class lvl6complete : MonoBehaviour
     void DoLoading(int windowID)
     {
 
+        Time.timeScale = 1f;
         Application.LoadLevel("LVL6");
 
 

@@ -151,6 +151,7 @@ public class lvl8complete : MonoBehaviour
     {
         if (GUI.Button(new Rect(Screen.width / 20, Screen.height / 1.225f, Screen.width / 10, Screen.height / 8), string.Empty, back))
         {
+            Time.timeScale = 1f;
             Application.LoadLevel("LoadLVL");
         }
 
@@ -159,6 +160,7 @@ public class lvl8complete : MonoBehaviour
         // one.
         if (GUI.Button(new Rect(Screen.width / 1.4f, Screen.height / 1.225f, Screen.width / 4, Screen.height / 8), string.Empty, menu))
         {
+            Time.timeScale = 1f;
             Application.LoadLevel("MainMenu");
         }
 
@@ -181,6 +183,7 @@ public class lvl8complete : MonoBehaviour
     void DoLoading(int windowID)
     {
 
+        Time.timeScale = 1f;
         Application.LoadLevel("LVL8");
 
 

@@ -20,9 +20,12 @@ public class FinishLineTests : SceneTest {
 	[Fact]
 	public void TheCarFirstShowsTheWinOverlayStoresItsStarsAndATapGoesToTheLevelLoader () {
 		for (int stage = 1; stage <= 4; stage++) {
-			Enter(Line(stage), "car");
+			MonoBehaviour line = Line(stage);
+			Enter(line, "car");
+			Enter(line, "ai1");
 			Frames(1);
 			Assert.Equal(1, Drawn("win"));
+			Assert.Equal(0, Drawn("lose"));
 			Assert.Equal(3 * stage, PlayerPrefs.GetInt("code" + stage));
 			Assert.Equal(stage < 4 ? 1 : 0, PlayerPrefs.GetInt("LVL" + (stage + 1)));
 			TapFrame(640, 360);
@@ -31,13 +34,17 @@ public class FinishLineTests : SceneTest {
 	}
 
 	[Fact]
-	public void EachLineAnswersEachRivalTag () {
-		bool[,] loses = { { false, false, false }, { true, false, true }, { true, true, true }, { true, true, true } };
+	public void EachLineAnswersEachRivalTagAndTheCarAfterALoseWinsNothing () {
+		bool[,] loses = { { true, true, true }, { true, false, true }, { true, true, true }, { true, true, true } };
 		for (int stage = 1; stage <= 4; stage++) {
 			for (int rival = 1; rival <= 3; rival++) {
-				Enter(Line(stage), "ai" + rival);
+				MonoBehaviour line = Line(stage);
+				Enter(line, "ai" + rival);
+				Enter(line, "car");
 				Frames(1);
 				Assert.Equal(loses[stage - 1, rival - 1] ? 1 : 0, Drawn("lose"));
+				Assert.Equal(loses[stage - 1, rival - 1] ? 0 : 1, Drawn("win"));
+				Assert.Equal(loses[stage - 1, rival - 1] ? 0 : 3 * stage, PlayerPrefs.GetInt("code" + stage));
 			}
 		}
 	}
@@ -46,12 +53,7 @@ public class FinishLineTests : SceneTest {
 	public void ATapOnTheLoseOverlayGoesToTheLevelSelectOrTheLevelLoader () {
 		string[] goesTo = { "LVLUNLOCK", "LVLUNLOCK", "LoadLVL", "LoadLVL" };
 		for (int stage = 1; stage <= 4; stage++) {
-			MonoBehaviour line = Line(stage);
-			if (stage == 1) {
-				((level1finish)line).youlose = true;
-			} else {
-				Enter(line, "ai1");
-			}
+			Enter(Line(stage), "ai1");
 			TapFrame(640, 360);
 			Assert.Equal(stage < 3 ? "" : goesTo[stage - 1], Application.loadedLevelName);
 			Frames(1);

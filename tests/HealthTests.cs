@@ -21,15 +21,17 @@ public class HealthTests : SceneTest {
 	}
 
 	[Fact]
-	public void TheMeterShowsFullAndDrainsFirstAfterTwoSecondsThenOnceMoreEachFrameQueued () {
+	public void TheMeterShowsFullAndDrainsFirstAfterTwoSecondsThenEveryFiveSeconds () {
 		healthg1 meter = Meter();
 		Frames(120);
 		Assert.Equal("h80", Picture());
 		Assert.Equal(1000f, meter.HEALTH);
 		Frames(1);
 		Assert.Equal(999.95f, meter.HEALTH, 3);
-		Frames(2);
-		Assert.Equal(999.85f, meter.HEALTH, 3);
+		Frames(299);
+		Assert.Equal(999.95f, meter.HEALTH, 3);
+		Frames(1);
+		Assert.Equal(999.9f, meter.HEALTH, 3);
 	}
 
 	[Fact]

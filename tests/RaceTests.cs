@@ -24,6 +24,12 @@ public class RaceTests : SceneTest {
 		Assert.Equal(new Vector3(0, 0, 500), race.Player.transform.position);
 		Assert.Equal(Quaternion.identity, race.Player.transform.rotation);
 		Assert.Equal(Vector3.zero, race.Player.GetComponent<Rigidbody>().velocity);
+
+		// The third rival far past the first checkpoint is still ranked by its nearest one.
+		race.Place(1);
+		race.Rivals[2].transform.position = new Vector3(0, 0, 1500);
+		Frames(1);
+		Assert.Equal(2, race.Reset.rank);
 	}
 
 	[Fact]
@@ -80,8 +86,15 @@ public class RaceTests : SceneTest {
 		counter.AITrans1 = race.Reset.AITrans1;
 		counter.AITrans2 = race.Reset.AITrans2;
 		counter.AITrans3 = race.Reset.AITrans3;
+		race.Rivals[2].transform.position = new Vector3(0, 0, 1500);
 		Frames(1);
-		Assert.Equal(3, race.Reset.rank);
+		Assert.Equal(4, race.Reset.rank);
 		Assert.Equal(1, counter.rank);
+
+		// No checkpoint within 150 units: the car stays where it is.
+		race.Player.transform.position = new Vector3(400, 0, 550);
+		EngineHost.HoldKey(KeyCode.R);
+		Frames(1);
+		Assert.Equal(new Vector3(400, 0, 550), race.Player.transform.position);
 	}
 }

@@ -57,13 +57,15 @@ public class ResultsTests : SceneTest {
 		Assert.Contains("HandleFailedToReceiveAd event received with message: no ad network here", Output.ToString());
 		TapFrame(1000, 620);
 		Assert.Equal("lvl1", Application.loadedLevelName);
+		Assert.Equal(1f, Time.timeScale);
 		TapFrame(100, 620);
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 	}
 
 	[Fact]
 	public void StageOneLosesFromFourthAndBothScreensStopOnlyTheRivalThatCrosses () {
-		foreach (Func<GameObject, MonoBehaviour> screen in new Func<GameObject, MonoBehaviour>[] { FirstStage, FirstStageToo }) {
+		// LevelComplete1's tap is where its play button stands, which a loss takes away.
+		foreach ((Func<GameObject, MonoBehaviour> screen, float x) in new (Func<GameObject, MonoBehaviour>, float)[] { (FirstStage, 640), (FirstStageToo, 1000) }) {
 			Fresh();
 			PlayerPrefs.SetInt("LVL2", 1);
 			PlayerPrefs.SetInt("code2", 5);
@@ -72,10 +74,14 @@ public class ResultsTests : SceneTest {
 			Assert.Equal(1, Drawn("lose"));
 			Assert.Equal(0, PlayerPrefs.GetInt("LVL2"));
 			Assert.Equal(0, PlayerPrefs.GetInt("code2"));
-			TapFrame(640, 360);
+			int adCalls = Output.ToString().Split("Interstitial").Length;
+			Frames(2);
+			Assert.Equal(adCalls, Output.ToString().Split("Interstitial").Length);
+			TapFrame(x, 620);
 			Frames(1);
 			Assert.Equal(1, Drawn("loading"));
 			Assert.Equal("lvl1", Application.loadedLevelName);
+			Assert.Equal(1f, Time.timeScale);
 
 			race.Lap.SendMessage("OnTriggerEnter", race.Rivals[1].GetComponent<Collider>());
 			Assert.False(race.Rivals[1].GetComponent<AIRespawnController>().enabled);
@@ -107,6 +113,7 @@ public class ResultsTests : SceneTest {
 			}
 			TapFrame(100, 620);
 			Assert.Equal("LoadLVL", Application.loadedLevelName);
+			Assert.Equal(1f, Time.timeScale);
 			TapFrame(1000, 620);
 			Assert.Equal(stage < 8 ? "LVL" + (stage + 1) : "MainMenu", Application.loadedLevelName);
 		}
@@ -124,10 +131,12 @@ public class ResultsTests : SceneTest {
 			Assert.Equal(stage < 8 ? 0 : 30, PlayerPrefs.GetInt("code" + (stage + 1)));
 			Assert.Equal(stage < 8 ? 0 : 1, PlayerPrefs.GetInt("LVL" + (stage + 1)));
 			Assert.Equal(0, PlayerPrefs.GetInt("code" + stage));
-			TapFrame(640, 360);
+			// Where the play button stands; lvl8complete's menu button stands there, so its tap is beside it.
+			TapFrame(stage < 8 ? 1000 : 640, 620);
 			Assert.Equal("", Application.loadedLevelName);
 			Frames(1);
 			Assert.Equal("LVL" + stage, Application.loadedLevelName);
+			Assert.Equal(1f, Time.timeScale);
 		}
 	}
 }

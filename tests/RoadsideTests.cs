@@ -10,7 +10,7 @@ public class RoadsideTests : SceneTest {
 			fighter.gameObject.SendMessage("OnTriggerEnter", player);
 			Frames(2);
 			Assert.True(ai.IsPlaying(attack), attack);
-			fighter.gameObject.SendMessage("OnTriggerExit", Body("ai2"));
+			fighter.gameObject.SendMessage("OnTriggerExit", player);
 			Frames(1);
 			Assert.True(ai.IsPlaying("idle"));
 		}

@@ -77,6 +77,9 @@ namespace GoogleMobileAds.Api {
 	public class BannerView : AdEvents {
 		public BannerView (string adUnitId, AdSize adSize, AdPosition position) {
 		}
+
+		public void Destroy () {
+		}
 	}
 
 	public class InterstitialAd : AdEvents {
