@@ -17,9 +17,6 @@ public class MainMenu : MonoBehaviour {
 		ChartboostSDK.Chartboost.showInterstitial (ChartboostSDK.CBLocation.Default);
 		
 	}
-	void OnDestroy(){
-		bannerView.Destroy();
-	}
 	public GUISkin menuskin;
 	private GUIStyle mainmenubg,play,settings,credits,exit,load,creditimage,Back,loading;
 	/// <summary>
