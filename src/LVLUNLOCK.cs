@@ -86,17 +86,17 @@ public class LVLUNLOCK : MonoBehaviour {
 		// OnGUI can run several times per frame, once per GUI event, so every rectangle is rebuilt
 		// from the current Screen size on each call. Integer parts use integer division: with a
 		// width of 1023, Screen.width/4 gives 255.
-		Rect windowRect = new Rect (0,0, Screen.width, Screen.height);
+		Rect loadingRect = new Rect (0,0, Screen.width, Screen.height);
 	// Once isloading is set, this extra window is declared on every GUI pass, and its function
 	// loads the scene.
 	if (isloading) {
-		windowRect = GUI.Window(1, windowRect, DoLoading, "", loading);
+		loadingRect = GUI.Window(1, loadingRect, DoLoading, "", loading);
 	}
-		Rect windowRect1 = new Rect (0,0, Screen.width, Screen.height);
+		Rect windowRect = new Rect (0,0, Screen.width, Screen.height);
 		// The whole grid is drawn inside this window function, so all coordinates below are
 		// relative to the window. The window covers the full screen, which makes them equal to
 		// screen coordinates.
-		windowRect1 = GUI.Window (0 , windowRect1, DoMyWindow, "", MainBg);
+		windowRect = GUI.Window (0 , windowRect, DoMyWindow, "", MainBg);
 		
 		
 

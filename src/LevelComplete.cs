@@ -417,17 +417,17 @@ public class LevelComplete : MonoBehaviour {
 	
 	void OnGUI(){
 		
-		Rect winRect = new Rect( 0,0,Screen.width,Screen.height);
+		Rect loadingRect = new Rect( 0,0,Screen.width,Screen.height);
 		
 		if (isloading)
 			
-			winRect = GUI.Window(0, winRect, DoLoading, string.Empty, loading);
+			loadingRect = GUI.Window(0, loadingRect, DoLoading, string.Empty, loading);
 		
-		Rect winRect2 = new Rect( 0,0,Screen.width,Screen.height);
+		Rect winRect = new Rect( 0,0,Screen.width,Screen.height);
 		
 		if(isComplete)
 			
-			winRect2 = GUI.Window(0, winRect2, DoComplete, string.Empty, winBG);
+			winRect = GUI.Window(0, winRect, DoComplete, string.Empty, winBG);
 		
 	}
 	

@@ -273,19 +273,19 @@ public class LevelComplete1 : MonoBehaviour {
 	
 	void OnGUI(){
 		
-		Rect winRect = new Rect( 0,0,Screen.width,Screen.height);
+		Rect loadingRect = new Rect( 0,0,Screen.width,Screen.height);
 		
 		// Both windows share id 0. The lose button clears isComplete before setting isloading, so
 		// only one window is drawn at a time.
 		if (isloading)
 			
-			winRect = GUI.Window(0, winRect, DoLoading, string.Empty, loading);
+			loadingRect = GUI.Window(0, loadingRect, DoLoading, string.Empty, loading);
 		
-		Rect winRect2 = new Rect( 0,0,Screen.width,Screen.height);
+		Rect winRect = new Rect( 0,0,Screen.width,Screen.height);
 		
 		if(isComplete)
 			
-			winRect2 = GUI.Window(0, winRect2, DoComplete, string.Empty, winBG);
+			winRect = GUI.Window(0, winRect, DoComplete, string.Empty, winBG);
 		
 	}
 	

@@ -183,11 +183,11 @@ public class MainMenu : MonoBehaviour {
 	void Update () {
 		
 	}	void OnGUI(){
-		Rect load = new Rect (0, 0, Screen.width, Screen.height);
+		Rect loadingRect = new Rect (0, 0, Screen.width, Screen.height);
 		// Once isloading is set it is never cleared here, so DoLoading runs on every OnGUI pass
 		// until the scene changes.
 		if (isloading) {
-			load = GUI.Window(1 , load , DoLoading , "" , loading);
+			loadingRect = GUI.Window(1 , loadingRect , DoLoading , "" , loading);
 		}
 		Rect window = new Rect (0, 0, Screen.width, Screen.height);
 		Rect windowCredits = new Rect (0,0,Screen.width,Screen.height);

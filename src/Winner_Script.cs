@@ -19,10 +19,10 @@ public class Winner_Script : MonoBehaviour {
 	
 	void OnGUI () {
 		
-		Rect windowRect3 = new Rect (0, 0, Screen.width, Screen.height); 
+		Rect windowRect = new Rect (0, 0, Screen.width, Screen.height); 
 
 
-		windowRect3 = GUI.Window(0, windowRect3, DoMyWindow, string.Empty);
+		windowRect = GUI.Window(0, windowRect, DoMyWindow, string.Empty);
 		
 	}
 	

@@ -110,15 +110,15 @@ public class lvl3complete : MonoBehaviour {
 		}
 	}
 	void OnGUI(){
-		Rect aaa = new Rect(0f,0f, Screen.width, Screen.height);
+		Rect loadingRect = new Rect(0f,0f, Screen.width, Screen.height);
 		if(isloading ==true){
-			aaa = GUI.Window (0,aaa, DoLoading,string.Empty, loading);
+			loadingRect = GUI.Window (0,loadingRect, DoLoading,string.Empty, loading);
 		}
-		Rect zzz = new Rect(0f,0f, Screen.width, Screen.height);
+		Rect winRect = new Rect(0f,0f, Screen.width, Screen.height);
 		if (isComplete == true){
 			// Both windows share id 0, so when isloading and isComplete are set together only one
 			// is kept.
-			zzz = GUI.Window (0, zzz, DoComplete,string.Empty, winBG);
+			winRect = GUI.Window (0, winRect, DoComplete,string.Empty, winBG);
 		}
 
 	}

@@ -44,9 +44,9 @@ public class lvl3trigger : MonoBehaviour {
 	void OnGUI(){
 		// A depth of -1 draws this GUI in front of GUI scripts left at depth 0.
 		GUI.depth = -1;
-		Rect aaa = new Rect(0f,0f, Screen.width, Screen.height);
+		Rect loadingRect = new Rect(0f,0f, Screen.width, Screen.height);
 		if(isloading ==true){
-			aaa = GUI.Window (0,aaa, DoLoading,string.Empty, loading);
+			loadingRect = GUI.Window (0,loadingRect, DoLoading,string.Empty, loading);
 		}
 		if (youwin == true){
 			if (GUI.Button(new Rect(0f,0f, Screen.width, Screen.height),string.Empty,win)){
