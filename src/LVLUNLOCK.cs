@@ -9,7 +9,7 @@ public class LVLUNLOCK : MonoBehaviour {
 	
 	GUIStyle MainBg;
 	GUIStyle LVL1;
-	GUIStyle LVl2;
+	GUIStyle LVL2;
 	GUIStyle LVL3;
 	GUIStyle LVL4;
 	GUIStyle LVL5;
@@ -51,7 +51,7 @@ public class LVLUNLOCK : MonoBehaviour {
 		// here, so the Unlock skin must be assigned in the inspector and must hold styles with
 		// exactly these names.
 		LVL1 = Unlock.GetStyle ("LVL1");
-		LVl2 = Unlock.GetStyle ("LVL2");
+		LVL2 = Unlock.GetStyle ("LVL2");
 		LVL3 = Unlock.GetStyle ("LVL3");
 		LVL4 = Unlock.GetStyle ("LVL4");
 		LVL5 = Unlock.GetStyle ("LVL5");
@@ -169,7 +169,7 @@ public class LVLUNLOCK : MonoBehaviour {
 				Application.LoadLevel("loading2"); 
 			}
 			
-			if (GUI.Button(new Rect(Screen.width/3, Screen.height/15, Screen.width/15, Screen.height/8), "" , LVl2)) {
+			if (GUI.Button(new Rect(Screen.width/3, Screen.height/15, Screen.width/15, Screen.height/8), "" , LVL2)) {
 				Debug.Log("adasd");
 			} 
 			if (GUI.Button(new Rect(Screen.width/2.4f, Screen.height/20, Screen.width/40, Screen.height/20), "" , Star)) {
