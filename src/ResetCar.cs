@@ -28,7 +28,7 @@ public class ResetCar : MonoBehaviour
     private static int AIPos1;
     private static int AIPos2;
     private static int AIPos3;
-    private bool texture, texture2,texture3;
+    private bool showDir1, showDir2,showDir3;
 	public Texture dir1;
 	public Texture dir2;
 	public Texture dir3;
@@ -134,9 +134,9 @@ public class ResetCar : MonoBehaviour
             
             // Vector3.Angle gives 0–180 degrees; 90 or more means the car faces away from the
             // checkpoint's forward.
-            float dotProduct = Vector3.Angle(closestTransform.transform.forward, transform.forward);
+            float angle = Vector3.Angle(closestTransform.transform.forward, transform.forward);
 
-            if(dotProduct >= 90f)
+            if(angle >= 90f)
             {
                 wrongDirection = true;
             }
@@ -229,21 +229,21 @@ public class ResetCar : MonoBehaviour
 		// Shows the rank out of four cars, for example "2/4".
 		GUI.Box (new Rect (Screen.width / 100, Screen.height / 20, Screen.width / 10, Screen.height /7 ), rank+"/4", pos);
 
-        if (texture)
+        if (showDir1)
 		{
 			wrongDir = false;
 			GUI.DrawTexture(new Rect(Screen.width / 2.2f, Screen.height / 30, 60, 60), dir1);
 		Example();
 			}
 
-        if (texture2)
+        if (showDir2)
 		{
         	wrongDir = false;
 			Example();
 			GUI.DrawTexture(new Rect(Screen.width / 2.2f, Screen.height / 30, 60, 60), dir2);
 			}
 		
-        if (texture3)
+        if (showDir3)
 		{
         	wrongDir = false;
 			Example();
@@ -258,28 +258,28 @@ public class ResetCar : MonoBehaviour
 		// clears all three.
 		if (other.gameObject.tag == "dir1") 
 		{
-            texture = true;
+            showDir1 = true;
         }
         else {
-            texture = false;
+            showDir1 = false;
         }
 
         if (other.gameObject.tag == "dir2") 
 		{
 
-            texture2 = true;
+            showDir2 = true;
         }
         else {
-            texture2 = false;
+            showDir2 = false;
         }
 		
 		if (other.gameObject.tag == "dir3") 
 		{
 
-            texture3 = true;
+            showDir3 = true;
         }
         else {
-            texture3 = false;
+            showDir3 = false;
         }
 	}
 	

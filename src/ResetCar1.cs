@@ -27,7 +27,7 @@ public class ResetCar1 : MonoBehaviour
     private static int AIPos1;
     private static int AIPos2;
     private static int AIPos3;
-    private bool texture, texture2,texture3;
+    private bool showDir1, showDir2,showDir3;
 	public Texture dir1;
 	public Texture dir2;
 	public Texture dir3;
@@ -173,9 +173,9 @@ public class ResetCar1 : MonoBehaviour
         }
             // An angle of 90 degrees or more from the nearest checkpoint's forward raises the
             // wrong-way texture.
-            float dotProduct = Vector3.Angle(closestTransform.transform.forward, transform.forward);
+            float angle = Vector3.Angle(closestTransform.transform.forward, transform.forward);
 
-            if(dotProduct >= 90f)
+            if(angle >= 90f)
             {
                 wrongDirection = true;
             }
@@ -266,21 +266,21 @@ public class ResetCar1 : MonoBehaviour
 		// Rank is drawn as "n/4" in the upper left, scaled to screen size.
 		GUI.Box (new Rect (Screen.width / 100, Screen.height / 20, Screen.width / 10, Screen.height /7 ), rank+"/4", pos);
 
-        if (texture)
+        if (showDir1)
 		{
 			wrongDir = false;
 			GUI.DrawTexture(new Rect(Screen.width / 2.2f, Screen.height / 30, 60, 60), dir1);
 		Example();
 			}
 
-        if (texture2)
+        if (showDir2)
 		{
         	wrongDir = false;
 			Example();
 			GUI.DrawTexture(new Rect(Screen.width / 2.2f, Screen.height / 30, 60, 60), dir2);
 			}
 		
-        if (texture3)
+        if (showDir3)
 		{
         	wrongDir = false;
 			Example();
@@ -295,28 +295,28 @@ public class ResetCar1 : MonoBehaviour
 		// it.
 		if (other.gameObject.tag == "dir1") 
 		{
-            texture = true;
+            showDir1 = true;
         }
         else {
-            texture = false;
+            showDir1 = false;
         }
 
         if (other.gameObject.tag == "dir2") 
 		{
 
-            texture2 = true;
+            showDir2 = true;
         }
         else {
-            texture2 = false;
+            showDir2 = false;
         }
 		
 		if (other.gameObject.tag == "dir3") 
 		{
 
-            texture3 = true;
+            showDir3 = true;
         }
         else {
-            texture3 = false;
+            showDir3 = false;
         }
 	}
 	
