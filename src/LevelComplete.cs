@@ -385,13 +385,13 @@ public class LevelComplete : MonoBehaviour {
 			
 			//only add scripts which are used for ai player
 			
-			this.ai2.GetComponent<AIRespawnController>().enabled = false;
+			ai2.GetComponent<AIRespawnController>().enabled = false;
 			
-			this.ai2.GetComponent<AIDriverController>().enabled = false;
+			ai2.GetComponent<AIDriverController>().enabled = false;
 			
-			this.ai2.GetComponent<AIMotorMapping>().enabled = false;
+			ai2.GetComponent<AIMotorMapping>().enabled = false;
 			
-			this.ai2.GetComponent<AIDriverMotor>().enabled = false;
+			ai2.GetComponent<AIDriverMotor>().enabled = false;
 			
 		}
 		

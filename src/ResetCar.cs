@@ -204,7 +204,7 @@ public class ResetCar : MonoBehaviour
         transform.position = closestTransform.position;
 		transform.rotation = closestTransform.rotation;
         // Places the car exactly on the checkpoint, with no offset along its forward axis.
-        transform.Translate(0, 0, ((0)));
+        transform.Translate(0, 0, 0);
         // Zeroing velocity stops the car carrying its old speed out of the reset pose.
         rigidbody.velocity = Vector3.zero;
     }

@@ -242,7 +242,7 @@ public class ResetCar1 : MonoBehaviour
 
         transform.position = closestTransform.position;
 		transform.rotation = closestTransform.rotation;
-        transform.Translate(0, 0, ((0)));
+        transform.Translate(0, 0, 0);
         // Zeroing velocity keeps the car from sliding off the checkpoint after it is placed.
         rigidbody.velocity = Vector3.zero;
     }

@@ -24,7 +24,6 @@ public class healthg1 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		GameObject tt = GameObject.Find("Health");
 		// Caps HEALTH at 1000 so pickups can never push the meter above full.
 		if(HEALTH>1000){
 			   HEALTH = 1000;

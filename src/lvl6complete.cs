@@ -128,7 +128,7 @@ public class lvl6complete : MonoBehaviour
 
         // Only a collider tagged "Player" finishes the level; other cars passing through are
         // ignored.
-        if (other.tag == ("Player"))
+        if (other.tag == "Player")
         {
             ChartboostSDK.Chartboost.showRewardedVideo(CBLocation.Default);
             print("level Complete");

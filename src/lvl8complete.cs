@@ -121,7 +121,7 @@ public class lvl8complete : MonoBehaviour
 
         // Only a collider tagged "Player" finishes the level; other cars passing through are
         // ignored.
-        if (other.tag == ("Player"))
+        if (other.tag == "Player")
         {
             ChartboostSDK.Chartboost.showRewardedVideo(CBLocation.Default);
             print("level Complete");

@@ -83,10 +83,6 @@ public class raycast : MonoBehaviour {
 	/// </summary>
 	public static Rect screenRect (float tx, float ty, float tw, float th)
 	{
-		float rx = (float)tx * Screen.width;		
-		float ry = (float)ty * Screen.height;
-		float rw = (float)tw * Screen.width;
-		float rh = (float)th * Screen.height;
-		return new Rect (rx, ry, rw, rh);
+		return new Rect (tx * Screen.width, ty * Screen.height, tw * Screen.width, th * Screen.height);
 	}
 }

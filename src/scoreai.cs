@@ -1,10 +1,6 @@
 using UnityEngine;
 
 public class scoreai : MonoBehaviour {
-    public scoreai()
-    {
-    }
-   
 	private void Start () {
 
     }
