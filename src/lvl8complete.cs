@@ -165,7 +165,7 @@ public class lvl8complete : MonoBehaviour
         }
 
         // The lose style covers the whole screen and is drawn after the other buttons, so on a
-        // loss a tap anywhere goes to retry.
+        // loss a tap anywhere but back or menu goes to retry.
         if (youlose && GUI.Button(new Rect(0, 0, Screen.width, Screen.height), string.Empty, lose))
         {
             isloading = true;
